@@ -94,7 +94,7 @@ namespace AxTLCONNECTLib {
                 this.eventMulticaster = new AxTLConnectCntlEventMulticaster(this);
                 this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(TLCONNECTLib._ITLConnectCntlEvents));
             }
-            catch (System.Exception e) {
+            catch (System.Exception) {
             }
         }
         
@@ -102,7 +102,7 @@ namespace AxTLCONNECTLib {
             try {
                 this.cookie.Disconnect();
             }
-            catch (System.Exception e) {
+            catch (System.Exception) {
             }
         }
         
@@ -110,7 +110,7 @@ namespace AxTLCONNECTLib {
             try {
                 this.ocx = ((TLCONNECTLib.ITLConnectCntl)(this.GetOcx()));
             }
-            catch (System.Exception e) {
+            catch (System.Exception) {
             }
         }
         
