@@ -170,18 +170,15 @@ namespace AxTLCONNECTLib {
         }
         
         public virtual void OnNewData(int iQueryId, int lNrNum, object vData) {
-            _ITLConnectCntlEvents_OnNewDataEvent e = new _ITLConnectCntlEvents_OnNewDataEvent(iQueryId, lNrNum, vData);
-            this.parent.RaiseOnOnNewData(parent, e);
+            this.parent.RaiseOnOnNewData(parent, new _ITLConnectCntlEvents_OnNewDataEvent(iQueryId, lNrNum, vData));
         }
         
         public virtual void OnStatus(object vData) {
-            _ITLConnectCntlEvents_OnStatusEvent e = new _ITLConnectCntlEvents_OnStatusEvent(vData);
-            this.parent.RaiseOnOnStatus(parent, e);
+            this.parent.RaiseOnOnStatus(parent, new _ITLConnectCntlEvents_OnStatusEvent(vData));
         }
         
         public virtual void OnSnapShotEvent(int iEventId) {
-            _ITLConnectCntlEvents_OnSnapShotEventEvent e = new _ITLConnectCntlEvents_OnSnapShotEventEvent(iEventId);
-            this.parent.RaiseOnOnSnapShotEvent(parent, e);
+            this.parent.RaiseOnOnSnapShotEvent(parent, new _ITLConnectCntlEvents_OnSnapShotEventEvent(iEventId));
         }
     }
     /// <summary>
